@@ -5,7 +5,7 @@ namespace Microsoft.Office.Interop.Outlook
 {
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComVisible(false)]
-	internal sealed class ApplicationEvents_11_EventProvider : ApplicationEvents_11_Event, IDisposable
+	internal sealed partial class ApplicationEvents_11_EventProvider : ApplicationEvents_11_Event, IDisposable
 	{
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private System.Collections.ArrayList m_aEventSinkHelpers;

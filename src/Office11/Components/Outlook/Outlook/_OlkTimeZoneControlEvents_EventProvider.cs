@@ -6,7 +6,7 @@ namespace Microsoft.Office.Interop.Outlook
 	/// <summary>
 	///		Event provider for <see cref="Microsoft.Office.Interop.Outlook.OlkTimeZoneControlEvents"/>.
 	/// </summary>
-	internal sealed class OlkTimeZoneControlEvents_EventProvider : OlkTimeZoneControlEvents_Event, IDisposable
+	internal sealed partial class OlkTimeZoneControlEvents_EventProvider : OlkTimeZoneControlEvents_Event, IDisposable
 	{
 		System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		System.Collections.ArrayList m_aEventSinkHelpers;

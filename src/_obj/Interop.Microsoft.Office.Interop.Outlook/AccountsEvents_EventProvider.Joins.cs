@@ -1,0 +1,32 @@
+namespace Microsoft.Office.Interop.Outlook
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    internal sealed partial class AccountsEvents_EventProvider
+    {
+        event AccountsEvents_AutoDiscoverCompleteEventHandler AccountsEvents_Event.AutoDiscoverComplete { add { add_AutoDiscoverComplete(value); } remove { remove_AutoDiscoverComplete(value); } }
+
+        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
+        private void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (AccountsEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+    }
+}
