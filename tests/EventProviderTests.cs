@@ -16,7 +16,8 @@ public class EventProviderTests
         typeof(NavigationGroupsEvents_12_Event), typeof(NavigationPaneEvents_12_Event), typeof(AccountsEvents_Event),
         typeof(AccountSelectorEvents_Event), typeof(OutlookBarShortcutsEvents_Event), typeof(OutlookBarPaneEvents_Event),
         typeof(OlkPageControlEvents_Event), typeof(OlkTimeZoneControlEvents_Event), typeof(OlkComboBoxEvents_Event),
-        typeof(OlkOptionButtonEvents_Event), typeof(OlkTextBoxEvents_Event),
+        typeof(OlkOptionButtonEvents_Event), typeof(OlkTextBoxEvents_Event), typeof(ItemEvents_10_Event),
+        typeof(InspectorEvents_10_Event), typeof(OlkCommandButtonEvents_Event), typeof(OlkInfoBarEvents_Event),
     };
 
     readonly List<(string Event, object[] Args)> seen = new List<(string, object[])>();
@@ -50,21 +51,28 @@ public class EventProviderTests
         Assert.Equal(true, args[1]);
     }
 
-    [Fact]
-    public void RemovingAHandlerLeavesTheOthersRunning()
+    [Theory]
+    [InlineData(typeof(ApplicationEvents_11_Event), "NewMailEx", 64181)]
+    [InlineData(typeof(ItemEvents_10_Event), "PropertyChange", 61449)]
+    public void RemovingAHandlerLeavesTheOthersRunning(Type eventInterface, string eventName, int dispId)
     {
-        var outlook = new OutlookObject(typeof(ApplicationEvents_11));
-        var events = ComEvents.Of<ApplicationEvents_11_Event>(outlook);
+        var outlook = new OutlookObject(SourceOf(eventInterface));
+        object events = EventsOf(eventInterface, outlook);
+        EventInfo e = eventInterface.GetEvent(eventName);
         var ran = new List<string>();
-        ApplicationEvents_11_NewMailExEventHandler first = ids => ran.Add("first " + ids);
-        ApplicationEvents_11_NewMailExEventHandler second = ids => ran.Add("second " + ids);
-        events.NewMailEx += first;
-        events.NewMailEx += second;
+        Delegate Handler(string name)
+        {
+            Action<string> handler = value => ran.Add(name + " " + value);
+            return Delegate.CreateDelegate(e.EventHandlerType, handler.Target, handler.Method);
+        }
+        Delegate first = Handler("first");
+        e.AddEventHandler(events, first);
+        e.AddEventHandler(events, Handler("second"));
 
-        events.NewMailEx -= ids => ran.Add("never added");
-        outlook.Fire(64181, "a");
-        events.NewMailEx -= first;
-        outlook.Fire(64181, "b");
+        e.RemoveEventHandler(events, Handler("never added"));
+        outlook.Fire(dispId, "a");
+        e.RemoveEventHandler(events, first);
+        outlook.Fire(dispId, "b");
 
         Assert.Equal(new[] { "first a", "second a", "second b" }, ran);
     }
@@ -73,6 +81,7 @@ public class EventProviderTests
     [InlineData(typeof(ExplorerEvents_10_Event))]
     [InlineData(typeof(OlkTextBoxEvents_Event))]
     [InlineData(typeof(NavigationGroupsEvents_12_Event))]
+    [InlineData(typeof(ItemEvents_10_Event))]
     public void DisposeUnadvisesEverySink(Type eventInterface)
     {
         var (outlook, events) = Subscribe(eventInterface);
@@ -88,11 +97,14 @@ public class EventProviderTests
     static Type SourceOf(Type eventInterface) =>
         eventInterface.GetCustomAttribute<ComEventInterfaceAttribute>().SourceInterface;
 
+    static object EventsOf(Type eventInterface, OutlookObject outlook) =>
+        typeof(ComEvents).GetMethod(nameof(ComEvents.Of)).MakeGenericMethod(eventInterface).Invoke(null, new object[] { outlook });
+
     // An Outlook stand-in sourcing the interface, and X_Event got from it the runtime's way, with a recording handler on every event.
     (OutlookObject, object) Subscribe(Type eventInterface)
     {
         var outlook = new OutlookObject(SourceOf(eventInterface));
-        object events = typeof(ComEvents).GetMethod(nameof(ComEvents.Of)).MakeGenericMethod(eventInterface).Invoke(null, new object[] { outlook });
+        object events = EventsOf(eventInterface, outlook);
         foreach (EventInfo e in eventInterface.GetEvents())
             e.AddEventHandler(events, Recorder(e));
         return (outlook, events);

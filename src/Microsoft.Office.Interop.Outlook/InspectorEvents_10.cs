@@ -44,4 +44,18 @@ namespace Microsoft.Office.Interop.Outlook
     public delegate void InspectorEvents_10_BeforeSizeEventHandler(ref bool Cancel);
     public delegate void InspectorEvents_10_PageChangeEventHandler(ref string ActivePageName);
     public delegate void InspectorEvents_10_AttachmentSelectionChangeEventHandler();
+
+    [ComEventInterface(typeof(InspectorEvents_10), typeof(InspectorEvents_10_EventProvider))]
+    public interface InspectorEvents_10_Event
+    {
+        event InspectorEvents_10_ActivateEventHandler Activate;
+        event InspectorEvents_10_DeactivateEventHandler Deactivate;
+        event InspectorEvents_10_CloseEventHandler Close;
+        event InspectorEvents_10_BeforeMaximizeEventHandler BeforeMaximize;
+        event InspectorEvents_10_BeforeMinimizeEventHandler BeforeMinimize;
+        event InspectorEvents_10_BeforeMoveEventHandler BeforeMove;
+        event InspectorEvents_10_BeforeSizeEventHandler BeforeSize;
+        event InspectorEvents_10_PageChangeEventHandler PageChange;
+        event InspectorEvents_10_AttachmentSelectionChangeEventHandler AttachmentSelectionChange;
+    }
 }

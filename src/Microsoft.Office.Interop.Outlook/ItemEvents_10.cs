@@ -112,4 +112,35 @@ namespace Microsoft.Office.Interop.Outlook
     public delegate void ItemEvents_10_BeforeReadEventHandler();
     public delegate void ItemEvents_10_AfterWriteEventHandler();
     public delegate void ItemEvents_10_ReadCompleteEventHandler(ref bool Cancel);
+
+    [ComEventInterface(typeof(ItemEvents_10), typeof(ItemEvents_10_EventProvider))]
+    public interface ItemEvents_10_Event
+    {
+        event ItemEvents_10_OpenEventHandler Open;
+        event ItemEvents_10_CustomActionEventHandler CustomAction;
+        event ItemEvents_10_CustomPropertyChangeEventHandler CustomPropertyChange;
+        event ItemEvents_10_ForwardEventHandler Forward;
+        event ItemEvents_10_CloseEventHandler Close;
+        event ItemEvents_10_PropertyChangeEventHandler PropertyChange;
+        event ItemEvents_10_ReadEventHandler Read;
+        event ItemEvents_10_ReplyEventHandler Reply;
+        event ItemEvents_10_ReplyAllEventHandler ReplyAll;
+        event ItemEvents_10_SendEventHandler Send;
+        event ItemEvents_10_WriteEventHandler Write;
+        event ItemEvents_10_BeforeCheckNamesEventHandler BeforeCheckNames;
+        event ItemEvents_10_AttachmentAddEventHandler AttachmentAdd;
+        event ItemEvents_10_AttachmentReadEventHandler AttachmentRead;
+        event ItemEvents_10_BeforeAttachmentSaveEventHandler BeforeAttachmentSave;
+        event ItemEvents_10_BeforeDeleteEventHandler BeforeDelete;
+        event ItemEvents_10_AttachmentRemoveEventHandler AttachmentRemove;
+        event ItemEvents_10_BeforeAttachmentAddEventHandler BeforeAttachmentAdd;
+        event ItemEvents_10_BeforeAttachmentPreviewEventHandler BeforeAttachmentPreview;
+        event ItemEvents_10_BeforeAttachmentReadEventHandler BeforeAttachmentRead;
+        event ItemEvents_10_BeforeAttachmentWriteToTempFileEventHandler BeforeAttachmentWriteToTempFile;
+        event ItemEvents_10_UnloadEventHandler Unload;
+        event ItemEvents_10_BeforeAutoSaveEventHandler BeforeAutoSave;
+        event ItemEvents_10_BeforeReadEventHandler BeforeRead;
+        event ItemEvents_10_AfterWriteEventHandler AfterWrite;
+        event ItemEvents_10_ReadCompleteEventHandler ReadComplete;
+    }
 }

@@ -56,4 +56,21 @@ namespace Microsoft.Office.Interop.Outlook
     public delegate void OlkCommandButtonEvents_KeyUpEventHandler(ref int KeyCode, OlShiftState Shift);
     public delegate void OlkCommandButtonEvents_AfterUpdateEventHandler();
     public delegate void OlkCommandButtonEvents_BeforeUpdateEventHandler(ref bool Cancel);
+
+    [ComEventInterface(typeof(OlkCommandButtonEvents), typeof(OlkCommandButtonEvents_EventProvider))]
+    public interface OlkCommandButtonEvents_Event
+    {
+        event OlkCommandButtonEvents_ClickEventHandler Click;
+        event OlkCommandButtonEvents_DoubleClickEventHandler DoubleClick;
+        event OlkCommandButtonEvents_MouseDownEventHandler MouseDown;
+        event OlkCommandButtonEvents_MouseMoveEventHandler MouseMove;
+        event OlkCommandButtonEvents_MouseUpEventHandler MouseUp;
+        event OlkCommandButtonEvents_EnterEventHandler Enter;
+        event OlkCommandButtonEvents_ExitEventHandler Exit;
+        event OlkCommandButtonEvents_KeyDownEventHandler KeyDown;
+        event OlkCommandButtonEvents_KeyPressEventHandler KeyPress;
+        event OlkCommandButtonEvents_KeyUpEventHandler KeyUp;
+        event OlkCommandButtonEvents_AfterUpdateEventHandler AfterUpdate;
+        event OlkCommandButtonEvents_BeforeUpdateEventHandler BeforeUpdate;
+    }
 }

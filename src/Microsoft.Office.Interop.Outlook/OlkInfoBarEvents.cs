@@ -28,4 +28,14 @@ namespace Microsoft.Office.Interop.Outlook
     public delegate void OlkInfoBarEvents_MouseDownEventHandler(OlMouseButton Button, OlShiftState Shift, float X, float Y);
     public delegate void OlkInfoBarEvents_MouseMoveEventHandler(OlMouseButton Button, OlShiftState Shift, float X, float Y);
     public delegate void OlkInfoBarEvents_MouseUpEventHandler(OlMouseButton Button, OlShiftState Shift, float X, float Y);
+
+    [ComEventInterface(typeof(OlkInfoBarEvents), typeof(OlkInfoBarEvents_EventProvider))]
+    public interface OlkInfoBarEvents_Event
+    {
+        event OlkInfoBarEvents_ClickEventHandler Click;
+        event OlkInfoBarEvents_DoubleClickEventHandler DoubleClick;
+        event OlkInfoBarEvents_MouseDownEventHandler MouseDown;
+        event OlkInfoBarEvents_MouseMoveEventHandler MouseMove;
+        event OlkInfoBarEvents_MouseUpEventHandler MouseUp;
+    }
 }

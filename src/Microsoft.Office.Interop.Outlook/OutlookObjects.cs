@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     [ComImport, Guid("00063021-0000-0000-C000-000000000046"), TypeLibType((short)4160)]
-    public interface ContactItem
+    public interface ContactItem : ItemEvents_10_Event
     {
     }
 
@@ -138,7 +138,7 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     [ComImport, Guid("00063035-0000-0000-C000-000000000046"), TypeLibType((short)4160)]
-    public interface TaskItem : _TaskItem
+    public interface TaskItem : _TaskItem, ItemEvents_10_Event
     {
     }
 
