@@ -82,6 +82,8 @@ public class EventProviderTests
     [InlineData(typeof(OlkTextBoxEvents_Event))]
     [InlineData(typeof(NavigationGroupsEvents_12_Event))]
     [InlineData(typeof(ItemEvents_10_Event))]
+    [InlineData(typeof(ApplicationEvents_11_Event))]
+    [InlineData(typeof(OlkTimeZoneControlEvents_Event))]
     public void DisposeUnadvisesEverySink(Type eventInterface)
     {
         var (outlook, events) = Subscribe(eventInterface);

@@ -1,5 +1,8 @@
 namespace Microsoft.Office.Interop.Outlook
 {
+    using System;
+    using System.Runtime.InteropServices;
+
     internal sealed partial class ApplicationEvents_11_EventProvider
     {
         event ApplicationEvents_11_ItemSendEventHandler ApplicationEvents_11_Event.ItemSend { add { add_ItemSend(value); } remove { remove_ItemSend(value); } }
@@ -21,5 +24,27 @@ namespace Microsoft.Office.Interop.Outlook
         event ApplicationEvents_11_ContextMenuCloseEventHandler ApplicationEvents_11_Event.ContextMenuClose { add { add_ContextMenuClose(value); } remove { remove_ContextMenuClose(value); } }
         event ApplicationEvents_11_ItemLoadEventHandler ApplicationEvents_11_Event.ItemLoad { add { add_ItemLoad(value); } remove { remove_ItemLoad(value); } }
         event ApplicationEvents_11_BeforeFolderSharingDialogEventHandler ApplicationEvents_11_Event.BeforeFolderSharingDialog { add { add_BeforeFolderSharingDialog(value); } remove { remove_BeforeFolderSharingDialog(value); } }
+
+        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
+        private void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (ApplicationEvents_11_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
     }
 }

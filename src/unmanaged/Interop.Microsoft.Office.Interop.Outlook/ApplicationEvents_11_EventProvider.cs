@@ -840,6 +840,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 		public void Dispose()
 		{
+			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

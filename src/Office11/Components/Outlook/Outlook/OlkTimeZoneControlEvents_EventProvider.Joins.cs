@@ -1,5 +1,8 @@
 namespace Microsoft.Office.Interop.Outlook
 {
+    using System;
+    using System.Runtime.InteropServices;
+
     internal sealed partial class OlkTimeZoneControlEvents_EventProvider
     {
         event OlkTimeZoneControlEvents_ClickEventHandler OlkTimeZoneControlEvents_Event.Click { add { add_Click(value); } remove { remove_Click(value); } }
@@ -16,5 +19,27 @@ namespace Microsoft.Office.Interop.Outlook
         event OlkTimeZoneControlEvents_DropButtonClickEventHandler OlkTimeZoneControlEvents_Event.DropButtonClick { add { add_DropButtonClick(value); } remove { remove_DropButtonClick(value); } }
         event OlkTimeZoneControlEvents_AfterUpdateEventHandler OlkTimeZoneControlEvents_Event.AfterUpdate { add { add_AfterUpdate(value); } remove { remove_AfterUpdate(value); } }
         event OlkTimeZoneControlEvents_BeforeUpdateEventHandler OlkTimeZoneControlEvents_Event.BeforeUpdate { add { add_BeforeUpdate(value); } remove { remove_BeforeUpdate(value); } }
+
+        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
+        private void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (OlkTimeZoneControlEvents_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
     }
 }

@@ -868,6 +868,7 @@ namespace Microsoft.Office.Interop.Outlook
 
 		public void Dispose()
 		{
+			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
