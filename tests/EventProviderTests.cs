@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Outlook;
 using OutlookStandIn;
@@ -89,11 +90,34 @@ public class EventProviderTests
         var (outlook, events) = Subscribe(eventInterface);
 
         ((IDisposable)events).Dispose();
+        FireEveryEvent(outlook, eventInterface);
+
+        Assert.Empty(seen);
+    }
+
+    [Theory]
+    [InlineData(typeof(OlkOptionButtonEvents_Event))]
+    [InlineData(typeof(OlkComboBoxEvents_Event))]
+    [InlineData(typeof(ApplicationEvents_11_Event))]
+    public void AProviderCollectedWithoutDisposeUnadvisesEverySink(Type eventInterface)
+    {
+        OutlookObject outlook = SubscribeAndDropTheProvider(eventInterface);
+
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        FireEveryEvent(outlook, eventInterface);
+
+        Assert.Empty(seen);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    OutlookObject SubscribeAndDropTheProvider(Type eventInterface) => Subscribe(eventInterface).Item1;
+
+    static void FireEveryEvent(OutlookObject outlook, Type eventInterface)
+    {
         foreach (MethodInfo method in SourceOf(eventInterface).GetMethods())
             outlook.Fire(method.GetCustomAttribute<DispIdAttribute>().Value,
                 method.GetParameters().Select(p => DistinctValue(p.ParameterType, 1)).ToArray());
-
-        Assert.Empty(seen);
     }
 
     static Type SourceOf(Type eventInterface) =>

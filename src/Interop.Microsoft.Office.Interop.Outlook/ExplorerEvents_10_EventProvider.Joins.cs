@@ -25,8 +25,8 @@ namespace Microsoft.Office.Interop.Outlook
         event ExplorerEvents_10_InlineResponseCloseEventHandler ExplorerEvents_10_Event.InlineResponseClose { add { add_InlineResponseClose(value); } remove { remove_InlineResponseClose(value); } }
         event ExplorerEvents_10_DisplayModeChangeEventHandler ExplorerEvents_10_Event.DisplayModeChange { add { add_DisplayModeChange(value); } remove { remove_DisplayModeChange(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~ExplorerEvents_10_EventProvider()
         {
             lock (this)
             {

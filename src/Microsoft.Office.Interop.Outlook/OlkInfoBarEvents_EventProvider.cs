@@ -103,12 +103,12 @@ namespace Microsoft.Office.Interop.Outlook
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~OlkInfoBarEvents_EventProvider()
         {
             lock (this)
             {

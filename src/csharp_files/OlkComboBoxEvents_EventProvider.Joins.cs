@@ -20,8 +20,8 @@ namespace Microsoft.Office.Interop.Outlook
         event OlkComboBoxEvents_AfterUpdateEventHandler OlkComboBoxEvents_Event.AfterUpdate { add { add_AfterUpdate(value); } remove { remove_AfterUpdate(value); } }
         event OlkComboBoxEvents_BeforeUpdateEventHandler OlkComboBoxEvents_Event.BeforeUpdate { add { add_BeforeUpdate(value); } remove { remove_BeforeUpdate(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~OlkComboBoxEvents_EventProvider()
         {
             lock (this)
             {

@@ -19,8 +19,8 @@ namespace Microsoft.Office.Interop.Outlook
         event OlkOptionButtonEvents_AfterUpdateEventHandler OlkOptionButtonEvents_Event.AfterUpdate { add { add_AfterUpdate(value); } remove { remove_AfterUpdate(value); } }
         event OlkOptionButtonEvents_BeforeUpdateEventHandler OlkOptionButtonEvents_Event.BeforeUpdate { add { add_BeforeUpdate(value); } remove { remove_BeforeUpdate(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~OlkOptionButtonEvents_EventProvider()
         {
             lock (this)
             {

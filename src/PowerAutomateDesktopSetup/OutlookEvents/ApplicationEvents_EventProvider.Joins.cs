@@ -5,8 +5,8 @@ namespace Microsoft.Office.Interop.Outlook
 
     internal sealed partial class ApplicationEvents_EventProvider
     {
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~ApplicationEvents_EventProvider()
         {
             lock (this)
             {

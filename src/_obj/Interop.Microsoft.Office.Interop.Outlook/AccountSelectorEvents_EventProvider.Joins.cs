@@ -7,8 +7,8 @@ namespace Microsoft.Office.Interop.Outlook
     {
         event AccountSelectorEvents_SelectedAccountChangeEventHandler AccountSelectorEvents_Event.SelectedAccountChange { add { add_SelectedAccountChange(value); } remove { remove_SelectedAccountChange(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~AccountSelectorEvents_EventProvider()
         {
             lock (this)
             {

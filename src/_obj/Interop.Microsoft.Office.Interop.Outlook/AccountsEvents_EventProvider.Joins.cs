@@ -7,8 +7,8 @@ namespace Microsoft.Office.Interop.Outlook
     {
         event AccountsEvents_AutoDiscoverCompleteEventHandler AccountsEvents_Event.AutoDiscoverComplete { add { add_AutoDiscoverComplete(value); } remove { remove_AutoDiscoverComplete(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~AccountsEvents_EventProvider()
         {
             lock (this)
             {

@@ -7,8 +7,8 @@ namespace Microsoft.Office.Interop.Outlook
     {
         event NavigationPaneEvents_12_ModuleSwitchEventHandler NavigationPaneEvents_12_Event.ModuleSwitch { add { add_ModuleSwitch(value); } remove { remove_ModuleSwitch(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~NavigationPaneEvents_12_EventProvider()
         {
             lock (this)
             {

@@ -9,8 +9,8 @@ namespace Microsoft.Office.Interop.Outlook
         event OutlookBarShortcutsEvents_BeforeShortcutAddEventHandler OutlookBarShortcutsEvents_Event.BeforeShortcutAdd { add { add_BeforeShortcutAdd(value); } remove { remove_BeforeShortcutAdd(value); } }
         event OutlookBarShortcutsEvents_BeforeShortcutRemoveEventHandler OutlookBarShortcutsEvents_Event.BeforeShortcutRemove { add { add_BeforeShortcutRemove(value); } remove { remove_BeforeShortcutRemove(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~OutlookBarShortcutsEvents_EventProvider()
         {
             lock (this)
             {

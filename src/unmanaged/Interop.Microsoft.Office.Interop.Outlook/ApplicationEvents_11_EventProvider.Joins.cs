@@ -25,8 +25,8 @@ namespace Microsoft.Office.Interop.Outlook
         event ApplicationEvents_11_ItemLoadEventHandler ApplicationEvents_11_Event.ItemLoad { add { add_ItemLoad(value); } remove { remove_ItemLoad(value); } }
         event ApplicationEvents_11_BeforeFolderSharingDialogEventHandler ApplicationEvents_11_Event.BeforeFolderSharingDialog { add { add_BeforeFolderSharingDialog(value); } remove { remove_BeforeFolderSharingDialog(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~ApplicationEvents_11_EventProvider()
         {
             lock (this)
             {

@@ -20,8 +20,8 @@ namespace Microsoft.Office.Interop.Outlook
         event OlkTimeZoneControlEvents_AfterUpdateEventHandler OlkTimeZoneControlEvents_Event.AfterUpdate { add { add_AfterUpdate(value); } remove { remove_AfterUpdate(value); } }
         event OlkTimeZoneControlEvents_BeforeUpdateEventHandler OlkTimeZoneControlEvents_Event.BeforeUpdate { add { add_BeforeUpdate(value); } remove { remove_BeforeUpdate(value); } }
 
-        // The teardown that Dispose calls: unadvises every sink helper and releases the connection point.
-        private void Finalize()
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
+        ~OlkTimeZoneControlEvents_EventProvider()
         {
             lock (this)
             {
