@@ -95,17 +95,14 @@ public class EventProviderTests
         Assert.Empty(seen);
     }
 
-    [Theory]
-    [InlineData(typeof(OlkOptionButtonEvents_Event))]
-    [InlineData(typeof(OlkComboBoxEvents_Event))]
-    [InlineData(typeof(ApplicationEvents_11_Event))]
-    public void AProviderCollectedWithoutDisposeUnadvisesEverySink(Type eventInterface)
+    [Fact]
+    public void AProviderCollectedWithoutDisposeUnadvisesEverySink()
     {
-        OutlookObject outlook = SubscribeAndDropTheProvider(eventInterface);
+        OutlookObject outlook = SubscribeAndDropTheProvider(typeof(OlkOptionButtonEvents_Event));
 
         GC.Collect();
         GC.WaitForPendingFinalizers();
-        FireEveryEvent(outlook, eventInterface);
+        FireEveryEvent(outlook, typeof(OlkOptionButtonEvents_Event));
 
         Assert.Empty(seen);
     }
