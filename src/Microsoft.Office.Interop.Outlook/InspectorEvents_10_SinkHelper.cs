@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Office;
-using test=Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Outlook
 {

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Collections;
 using Microsoft.Office;
-using test=Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Outlook
 {
