@@ -41,7 +41,7 @@ namespace Microsoft.Office.Interop.Outlook
 		public int m_dwCookie = 0;
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
@@ -54,7 +54,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Action">Of type 'object'</param>
 		///<param name="Response">Of type 'object'</param>
@@ -69,7 +69,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Name">Of type 'string'</param>
 		///<returns>void</returns>
@@ -82,7 +82,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Item">Of type 'object'</param>
 		///<param name="Cancel">By reference</param>
@@ -96,7 +96,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
@@ -109,7 +109,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Name">Of type 'string'</param>
 		///<returns>void</returns>
@@ -122,7 +122,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<returns>void</returns>
 		//==============================================================
@@ -134,7 +134,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Response">Of type 'object'</param>
 		///<param name="Cancel">By reference</param>
@@ -148,7 +148,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Response">Of type 'object'</param>
 		///<param name="Cancel">By reference</param>
@@ -162,7 +162,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
@@ -175,7 +175,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
@@ -188,7 +188,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
@@ -201,7 +201,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<returns>void</returns>
@@ -214,7 +214,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<returns>void</returns>
@@ -227,7 +227,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<param name="Cancel">By reference</param>
@@ -241,7 +241,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Item">Of type 'object'</param>
 		///<param name="Cancel">By reference</param>
@@ -255,7 +255,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<returns>void</returns>
@@ -268,7 +268,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="NewAttachment">Of type 'Attachment'</param>
 		///<param name="Cancel">By reference</param>
@@ -282,7 +282,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<param name="Cancel">By reference</param>
@@ -296,7 +296,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<param name="Cancel">By reference</param>
@@ -310,7 +310,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Attachment">Of type 'Attachment'</param>
 		///<param name="Cancel">By reference</param>
@@ -324,7 +324,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<returns>void</returns>
 		//==============================================================
@@ -336,7 +336,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
@@ -349,7 +349,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<returns>void</returns>
 		//==============================================================
@@ -361,7 +361,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<returns>void</returns>
 		//==============================================================
@@ -373,7 +373,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		///<summary>
-		/// Wrapper methods for the UCOMTypes.CONNECTDATA.m_Sink COM object
+		/// Wrapper methods for the ComTypes.CONNECTDATA.pUnk COM object
 		///</summary>
 		///<param name="Cancel">By reference</param>
 		///<returns>void</returns>
