@@ -14,10 +14,8 @@ namespace Microsoft.Office.Interop.Outlook
 
         void Init()
         {
-            IConnectionPoint pConnectionPoint = null;
             Guid account_selector_sink_guid = new Guid(0x00063104, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46);
-            m_ConnectionPointContainer.FindConnectionPoint(ref account_selector_sink_guid, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref account_selector_sink_guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -12,7 +12,6 @@ namespace Microsoft.Office.Interop.Outlook
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
 			System.Guid gUID = new System.Guid(new byte[]
 			{
 				44,
@@ -32,8 +31,7 @@ namespace Microsoft.Office.Interop.Outlook
 				0,
 				70
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_ItemSend(ApplicationEvents_11_ItemSendEventHandler handler)

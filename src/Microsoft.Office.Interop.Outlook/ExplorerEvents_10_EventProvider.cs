@@ -21,10 +21,8 @@ namespace Microsoft.Office.Interop.Outlook
 
 		private void Init()
 		{
-			IConnectionPoint tempConnectionPoint = null ;
 			Guid eventsGuid = new Guid ( new byte [] {0x0f, 0x30, 0x06, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46} ) ;
-			m_ConnectionPointContainer.FindConnectionPoint ( ref eventsGuid, out tempConnectionPoint ) ;
-			m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint ;
+			m_ConnectionPointContainer.FindConnectionPoint ( ref eventsGuid, out m_ConnectionPoint ) ;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -29,10 +29,8 @@ namespace Microsoft.Office.Interop.Outlook
 
 		private void Init()
 		{ 
-			IConnectionPoint _ConnectionPoint = null;
 			Guid _uuidSourceInterface = new Guid(new byte[] {0xF4, 0x30, 0x06, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46}); // IID for event interface NavigationGroupsEvents_12
-			m_ConnectionPointContainer.FindConnectionPoint(ref _uuidSourceInterface, out _ConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)_ConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref _uuidSourceInterface, out m_ConnectionPoint);
 
 			m_aEventSinkHelpers = new ArrayList();
 		}

@@ -1094,10 +1094,8 @@ namespace Microsoft.Office.Interop.Outlook
 		
 		private void Init()
 		{
-			IConnectionPoint tmp = null;
 			Guid guid = new Guid(new byte[] { 0xe3, 0x72, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		

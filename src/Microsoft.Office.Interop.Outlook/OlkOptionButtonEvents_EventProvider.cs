@@ -14,12 +14,10 @@ namespace Microsoft.Office.Interop.Outlook
 
         private void Init()
         {
-            IConnectionPoint pOptionButtonEvents = null;
             Guid riid = new Guid(new byte[] { 
                 0xe1, 0x72, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70
              });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pOptionButtonEvents);
-            this.m_ConnectionPoint = pOptionButtonEvents;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -953,11 +953,8 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>Initializes the connection to the source object.</summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
-
             Guid olkTextBoxEventsIID = new Guid("000672e6-0000-0000-c000-000000000046");
-            m_ConnectionPointContainer.FindConnectionPoint(ref olkTextBoxEventsIID, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref olkTextBoxEventsIID, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -14,10 +14,8 @@ namespace Microsoft.Office.Interop.Outlook
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			System.Guid uuid = new Guid(new byte[] {104,115,6,0,0,0,0,0,192,0,0,0,0,0,0,70});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out pCP);
-			this.m_ConnectionPoint = pCP;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -14,10 +14,8 @@ namespace Microsoft.Office.Interop.Outlook
 
         void Init()
         {
-            IConnectionPoint pConnectionPoint = null;
             Guid outlook_barshortcuts_events_guid = new Guid(0x0006307C, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46);
-            m_ConnectionPointContainer.FindConnectionPoint(ref outlook_barshortcuts_events_guid, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref outlook_barshortcuts_events_guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
