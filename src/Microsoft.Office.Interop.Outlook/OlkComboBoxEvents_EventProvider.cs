@@ -18,7 +18,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -29,12 +28,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_ClickDelegate = clickEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -95,7 +92,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -106,12 +102,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_DoubleClickDelegate = doubleClickEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -172,7 +166,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -183,12 +176,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_MouseDownDelegate = mouseDownEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -249,7 +240,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -260,12 +250,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_MouseMoveDelegate = mouseMoveEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -326,7 +314,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -337,12 +324,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_MouseUpDelegate = mouseUpEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -403,7 +388,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -414,12 +398,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_EnterDelegate = enterEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -480,7 +462,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -491,12 +472,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_ExitDelegate = exitEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -557,7 +536,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -568,12 +546,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_KeyDownDelegate = keyDownEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -634,7 +610,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -645,12 +620,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_KeyPressDelegate = keyPressEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -711,7 +684,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -722,12 +694,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_KeyUpDelegate = keyUpEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -788,7 +758,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -799,12 +768,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_ChangeDelegate = changeEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -865,7 +832,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -876,12 +842,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_DropButtonClickDelegate = dropButtonClickEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -942,7 +906,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -953,12 +916,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_AfterUpdateDelegate = afterUpdateEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -1019,7 +980,6 @@ namespace Microsoft.Office.Interop.Outlook
 		{
 			Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper sinkHelper;
 			bool lockTaken = false;
-			object objCookie = null;
 
 			try
 			{
@@ -1030,12 +990,10 @@ namespace Microsoft.Office.Interop.Outlook
 				}
 
 				sinkHelper = new Microsoft.Office.Interop.Outlook.OlkComboBoxEvents_SinkHelper();
-				objCookie = 0;
 				int iCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out iCookie);
-				objCookie = iCookie;
 
-				sinkHelper.m_dwCookie = Convert.ToInt32(objCookie);
+				sinkHelper.m_dwCookie = iCookie;
 				sinkHelper.m_BeforeUpdateDelegate = beforeUpdateEventHandler;
 
 				m_aEventSinkHelpers.Add(sinkHelper);

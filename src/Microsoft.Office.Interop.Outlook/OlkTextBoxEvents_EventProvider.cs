@@ -40,8 +40,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_Click(OlkTextBoxEvents_ClickEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -56,7 +55,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -64,8 +63,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_Click(OlkTextBoxEvents_ClickEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -102,7 +100,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -110,8 +108,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_DoubleClick(OlkTextBoxEvents_DoubleClickEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -126,7 +123,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -134,8 +131,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_DoubleClick(OlkTextBoxEvents_DoubleClickEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -172,7 +168,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -180,8 +176,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_MouseDown(OlkTextBoxEvents_MouseDownEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -196,7 +191,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -204,8 +199,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_MouseDown(OlkTextBoxEvents_MouseDownEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -242,7 +236,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -250,8 +244,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_MouseMove(OlkTextBoxEvents_MouseMoveEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -266,7 +259,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -274,8 +267,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_MouseMove(OlkTextBoxEvents_MouseMoveEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -312,7 +304,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -320,8 +312,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_MouseUp(OlkTextBoxEvents_MouseUpEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -336,7 +327,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -344,8 +335,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_MouseUp(OlkTextBoxEvents_MouseUpEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -382,7 +372,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -390,8 +380,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_Enter(OlkTextBoxEvents_EnterEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -406,7 +395,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -414,8 +403,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_Enter(OlkTextBoxEvents_EnterEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -452,7 +440,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -460,8 +448,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_Exit(OlkTextBoxEvents_ExitEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -476,7 +463,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -484,8 +471,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_Exit(OlkTextBoxEvents_ExitEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -522,7 +508,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -530,8 +516,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_KeyDown(OlkTextBoxEvents_KeyDownEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -546,7 +531,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -554,8 +539,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_KeyDown(OlkTextBoxEvents_KeyDownEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -592,7 +576,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -600,8 +584,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_KeyPress(OlkTextBoxEvents_KeyPressEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -616,7 +599,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -624,8 +607,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_KeyPress(OlkTextBoxEvents_KeyPressEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -662,7 +644,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -670,8 +652,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_KeyUp(OlkTextBoxEvents_KeyUpEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -686,7 +667,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -694,8 +675,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_KeyUp(OlkTextBoxEvents_KeyUpEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -732,7 +712,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -740,8 +720,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_Change(OlkTextBoxEvents_ChangeEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -756,7 +735,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -764,8 +743,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_Change(OlkTextBoxEvents_ChangeEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -802,7 +780,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -810,8 +788,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_AfterUpdate(OlkTextBoxEvents_AfterUpdateEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -826,7 +803,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -834,8 +811,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_AfterUpdate(OlkTextBoxEvents_AfterUpdateEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -872,7 +848,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -880,8 +856,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void add_BeforeUpdate(OlkTextBoxEvents_BeforeUpdateEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -896,7 +871,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
@@ -904,8 +879,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <param name="eventHandler">The event handler.</param>
         public void remove_BeforeUpdate(OlkTextBoxEvents_BeforeUpdateEventHandler eventHandler)
         {
-            System.Object obj = this;
-            Monitor.Enter(obj);
+            Monitor.Enter(this);
 
             try
             {
@@ -942,7 +916,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
         }
 
