@@ -14,8 +14,8 @@ namespace Microsoft.Office.Interop.Outlook
 
         void Init()
         {
-            Guid pdispsink_guid = new Guid(0x00063105, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46);
-            m_ConnectionPointContainer.FindConnectionPoint(ref pdispsink_guid, out m_ConnectionPoint);
+            Guid accounts_sink_guid = new Guid(0x00063105, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46);
+            m_ConnectionPointContainer.FindConnectionPoint(ref accounts_sink_guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -12,7 +12,7 @@ namespace Microsoft.Office.Interop.Outlook
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Guid gUID = new System.Guid(new byte[]
+			System.Guid guid = new System.Guid(new byte[]
 			{
 				44,
 				48,
@@ -31,7 +31,7 @@ namespace Microsoft.Office.Interop.Outlook
 				0,
 				70
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_ItemSend(ApplicationEvents_11_ItemSendEventHandler handler)

@@ -15,8 +15,8 @@ namespace Microsoft.Office.Interop.Outlook
 		// Methods
         private void Init()
 		{
-            Guid iDest = new Guid(new byte[] { 0x4e, 0x30, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iDest, out this.m_ConnectionPoint);
+            Guid iid = new Guid(new byte[] { 0x4e, 0x30, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
 			return;
 		}
@@ -26,25 +26,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 ApplicationEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new ApplicationEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_ItemSendDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -52,13 +52,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 ApplicationEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -83,7 +83,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -95,25 +95,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 ApplicationEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new ApplicationEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_NewMailDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -121,13 +121,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 ApplicationEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -152,7 +152,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -164,25 +164,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 ApplicationEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new ApplicationEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_ReminderDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -190,13 +190,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 ApplicationEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -221,7 +221,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -233,25 +233,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 ApplicationEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new ApplicationEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_OptionsPagesAddDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -259,13 +259,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 ApplicationEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -290,7 +290,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -302,25 +302,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 ApplicationEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new ApplicationEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_StartupDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -328,13 +328,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 ApplicationEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -359,7 +359,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -371,25 +371,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 ApplicationEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new ApplicationEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_QuitDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -397,13 +397,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 ApplicationEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -428,7 +428,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }

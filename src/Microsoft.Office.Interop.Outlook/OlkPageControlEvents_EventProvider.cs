@@ -28,8 +28,8 @@ namespace Microsoft.Office.Interop.Outlook
 		// Methods
         private void Init()
 		{
-            Guid iDest = new Guid(new byte[] { 0xf9, 0x72, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iDest, out this.m_ConnectionPoint);
+            Guid iid = new Guid(new byte[] { 0xf9, 0x72, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
 			return;
 		}

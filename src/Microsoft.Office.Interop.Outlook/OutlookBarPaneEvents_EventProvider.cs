@@ -53,8 +53,8 @@ namespace Microsoft.Office.Interop.Outlook
 		// Methods
         private void Init()
 		{
-            Guid iDest = new Guid(new byte[] { 0x7a, 0x30, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iDest, out this.m_ConnectionPoint);
+            Guid iid = new Guid(new byte[] { 0x7a, 0x30, 6, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 70 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
 			return;
 		}
@@ -64,25 +64,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 OutlookBarPaneEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new OutlookBarPaneEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_BeforeNavigateDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -90,13 +90,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 OutlookBarPaneEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -121,7 +121,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -133,25 +133,25 @@ namespace Microsoft.Office.Interop.Outlook
         {
             add
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 OutlookBarPaneEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new OutlookBarPaneEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_BeforeGroupSwitchDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
@@ -159,13 +159,13 @@ namespace Microsoft.Office.Interop.Outlook
             }
             remove
             {
-                bool flag2 = false;
+                bool lockTaken = false;
                 int count;
                 int index;
                 OutlookBarPaneEvents_SinkHelper helper;
                 try
                 {
-                    Monitor.Enter(this, ref flag2);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         count = this.m_aEventSinkHelpers.Count;
@@ -190,7 +190,7 @@ namespace Microsoft.Office.Interop.Outlook
                 }
                 finally
                 {
-                    if (flag2)
+                    if (lockTaken)
                     {
                         Monitor.Exit(this);
                     }
