@@ -201,7 +201,7 @@ namespace Microsoft.Office.Interop.Outlook
         [DispId(768)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Update([In, Optional, MarshalAs(UnmanagedType.Struct)] object MakePermanent, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Refresh);
-        [TypeLibFunc((short)0x40)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(775)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void UpdateFreeBusy();
@@ -262,7 +262,7 @@ namespace Microsoft.Office.Interop.Outlook
         [DispId(768)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Update([In, Optional, MarshalAs(UnmanagedType.Struct)] object MakePermanent, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Refresh);
-        [TypeLibFunc((short)0x40)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(775)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void UpdateFreeBusy();

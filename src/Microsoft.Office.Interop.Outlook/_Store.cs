@@ -4,7 +4,7 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("000630C7-0000-0000-C000-000000000046")]
     [ComImport]
     public interface _Store
