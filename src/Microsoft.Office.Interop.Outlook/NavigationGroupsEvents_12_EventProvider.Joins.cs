@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Outlook
         event NavigationGroupsEvents_12_NavigationFolderAddEventHandler NavigationGroupsEvents_12_Event.NavigationFolderAdd { add { add_NavigationFolderAdd(value); } remove { remove_NavigationFolderAdd(value); } }
         event NavigationGroupsEvents_12_NavigationFolderRemoveEventHandler NavigationGroupsEvents_12_Event.NavigationFolderRemove { add { add_NavigationFolderRemove(value); } remove { remove_NavigationFolderRemove(value); } }
 
-        // The teardown that Dispose reaches through Finalize: unadvises every sink helper and releases the connection point.
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
         ~NavigationGroupsEvents_12_EventProvider()
         {
             lock (this)

@@ -19,7 +19,7 @@ namespace Microsoft.Office.Interop.Outlook
         event OlkTextBoxEvents_AfterUpdateEventHandler OlkTextBoxEvents_Event.AfterUpdate { add { add_AfterUpdate(value); } remove { remove_AfterUpdate(value); } }
         event OlkTextBoxEvents_BeforeUpdateEventHandler OlkTextBoxEvents_Event.BeforeUpdate { add { add_BeforeUpdate(value); } remove { remove_BeforeUpdate(value); } }
 
-        // The teardown that Dispose reaches through Finalize: unadvises every sink helper and releases the connection point.
+        // The teardown that Dispose reaches through Finalize, and that runs when the provider is collected: unadvises every sink helper and releases the connection point.
         ~OlkTextBoxEvents_EventProvider()
         {
             lock (this)
